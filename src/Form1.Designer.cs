@@ -60,6 +60,7 @@ namespace MIDIPatchbay
         private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.ToolStripMenuItem lockAspectRatioToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem setSkinToolStripMenuItem;
 
         protected override void Dispose(bool disposing)
         {
@@ -80,6 +81,7 @@ namespace MIDIPatchbay
             this.portsLabelsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.lockAspectRatioToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.setSkinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkUpdateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -182,6 +184,7 @@ namespace MIDIPatchbay
             this.portsLabelsToolStripMenuItem,
             this.toolStripSeparator1,
             this.lockAspectRatioToolStripMenuItem,
+            this.setSkinToolStripMenuItem,
             this.toolStripSeparator2,
             this.aboutToolStripMenuItem,
             this.checkUpdateToolStripMenuItem,
@@ -220,6 +223,13 @@ namespace MIDIPatchbay
             this.lockAspectRatioToolStripMenuItem.Text = "Lock Aspect Ratio";
             this.lockAspectRatioToolStripMenuItem.CheckedChanged += new System.EventHandler(this.lockAspectRatioToolStripMenuItem_CheckedChanged);
             this.lockAspectRatioToolStripMenuItem.Click += new System.EventHandler(this.lockAspectRatioToolStripMenuItem_Click);
+            // 
+            // setSkinToolStripMenuItem
+            // 
+            this.setSkinToolStripMenuItem.Name = "setSkinToolStripMenuItem";
+            this.setSkinToolStripMenuItem.Size = new System.Drawing.Size(237, 30);
+            this.setSkinToolStripMenuItem.Text = "Set Skin";
+            this.setSkinToolStripMenuItem.Click += new System.EventHandler(this.setSkinToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -265,6 +275,7 @@ namespace MIDIPatchbay
             // 
             this.toolStripTextBox3.Name = "toolStripTextBox3";
             this.toolStripTextBox3.Size = new System.Drawing.Size(400, 34);
+            this.toolStripTextBox3.TextBox.MinimumSize = new System.Drawing.Size(400, 0);
             // 
             // toolStripTextBox2
             // 

@@ -35,8 +35,8 @@ namespace MIDIPatchbay
         private int LightTimerInterval = 5;
         private int ConfShowTime = 4000;
         private Mode mode;
-        private List<MidiIn.MidiInMessageEventArgs>[] messages1;
-        private List<MidiIn.MidiInMessageEventArgs>[] messages2;
+        private List<MidiInMessageEventArgs>[] messages1;
+        private List<MidiInMessageEventArgs>[] messages2;
         private Settings[] settings;
         private FileInfo MemoryFile;
         private BinaryReader MemoryReader;
@@ -460,11 +460,11 @@ namespace MIDIPatchbay
             lightTimer.Stop();
 
             // Init MIDI queues
-            messages1 = new List<MidiIn.MidiInMessageEventArgs>[8];
-            for (int i = 0; i < 8; i++) messages1[i] = new List<MidiIn.MidiInMessageEventArgs>();
+            messages1 = new List<MidiInMessageEventArgs>[8];
+            for (int i = 0; i < 8; i++) messages1[i] = new List<MidiInMessageEventArgs>();
 
-            messages2 = new List<MidiIn.MidiInMessageEventArgs>[8];
-            for (int i = 0; i < 8; i++) messages2[i] = new List<MidiIn.MidiInMessageEventArgs>();
+            messages2 = new List<MidiInMessageEventArgs>[8];
+            for (int i = 0; i < 8; i++) messages2[i] = new List<MidiInMessageEventArgs>();
 
             settings = new Settings[16];
             MemoryFile = new FileInfo("Presets.dat");
@@ -665,7 +665,7 @@ namespace MIDIPatchbay
                 {
                     for (int j = 0; j < messages1[i].Count; j++)
                     {
-                        messages2[i].Add(new MidiIn.MidiInMessageEventArgs(messages1[i][j].RawMessage, messages1[i][j].Timestamp));
+                        messages2[i].Add(new MidiInMessageEventArgs(messages1[i][j].RawMessage, messages1[i][j].Timestamp));
                     }
                     messages1[i].Clear();
                 }
@@ -684,7 +684,7 @@ namespace MIDIPatchbay
                             for (int k = 0; k < messages2[i].Count; k++)
                             {
                                 // Port-channel filtering
-                                if ((FilterMatrix[i, j, messages2[i][k].MidiEvent.Channel - 1]) && (FilterMatrix[i, j, ((int)messages2[i][k].MidiEvent.CommandCode) / 16 - 8 + 16]) || (messages2[i][k].MidiEvent.CommandCode == MidiCommandCode.ControlChange) && (messages2[i][k].Value1 == 64) // Sustain can't be filtered
+                                if ((FilterMatrix[i, j, messages2[i][k].MidiEvent.Channel - 1]) && (FilterMatrix[i, j, ((int)messages2[i][k].MidiEvent.CommandCode) / 16 - 8 + 16]) || (messages2[i][k].MidiEvent.CommandCode == MidiCommandCode.ControlChange) && (((messages2[i][k].RawMessage >> 8) & 0xFF) == 64) // Sustain can't be filtered
                                     )
                                 {
                                     mo.Send(messages2[i][k].RawMessage);
@@ -1273,13 +1273,14 @@ namespace MIDIPatchbay
             }
             for (int i = 0; i < 8; i++) if (MidiIns[i] != null)
                 {
-                    MidiIns[i].MessageReceived += new EventHandler<MidiIn.MidiInMessageEventArgs>(midi_MessageReceived);
+                    MidiIns[i].MessageReceived -= new EventHandler<MidiInMessageEventArgs>(midi_MessageReceived);
+                    MidiIns[i].MessageReceived += new EventHandler<MidiInMessageEventArgs>(midi_MessageReceived);
                     MidiIns[i].Start();
                 }
         }
 
         // LED toggle for incoming activity should not depend on the timer timebase
-        private void midi_MessageReceived(object sender, MidiIn.MidiInMessageEventArgs e)
+        private void midi_MessageReceived(object sender, MidiInMessageEventArgs e)
         {
             // Block all function when power is off
             if (!(bool)PowerButton.Tag) return;
@@ -1366,7 +1367,7 @@ namespace MIDIPatchbay
                                 if (MidiIn.DeviceInfo(j).ProductName == settings[i].Name)
                                 {
                                     MidiIns[i] = new MidiIn(j);
-                                    MidiIns[i].MessageReceived += new EventHandler<MidiIn.MidiInMessageEventArgs>(midi_MessageReceived);
+                                    MidiIns[i].MessageReceived += new EventHandler<MidiInMessageEventArgs>(midi_MessageReceived);
                                     MidiIns[i].Start();
                                 }
                             }

@@ -1,0 +1,12 @@
+namespace MIDIPatchbay
+{
+    public enum Mode
+    {
+        Indi,
+        Merge,
+        Patch,
+        Filter,
+        FilterChannel,
+        FilterController
+    }
+}
