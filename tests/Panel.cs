@@ -72,7 +72,17 @@ namespace MIDIPatchbay.Tests
         // A user's click on a control of the panel
         public Panel Click(string control)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(control), new object[] { EventArgs.Empty });
+            return Raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        public Panel MouseClick(string control, int x, int y)
+        {
+            return Raise(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        Panel Raise(string control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(control), new object[] { e });
             Pump(20);
             return this;
         }
@@ -98,7 +108,7 @@ namespace MIDIPatchbay.Tests
             poll.Interval = 50;
             poll.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == title);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == title);
                 if (dialog == null) return;
                 poll.Stop();
                 answered = true;
@@ -114,6 +124,12 @@ namespace MIDIPatchbay.Tests
         public static void Dialog(string title, Action show, Action<Form> answer)
         {
             Dialog<bool>(title, show, f => { answer(f); return true; });
+        }
+
+        // The controls of type T in parent and its children, in order
+        public static T[] Find<T>(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)(object)c } : new T[0]).Concat(Find<T>(c))).ToArray();
         }
 
         // Closes a dialog with its OK (accept) button
