@@ -8,6 +8,6 @@ build:
 test: build
 	dotnet build tests -c Release -o build/tests
 	cp build/libwinmm.so build/tests/
-	$(XVFB) mono build/tests/xunit.console.exe build/tests/MIDIPatchbay.Tests.dll
+	$(XVFB) mono build/tests/xunit.console.exe build/tests/MIDIPatchbay.Tests.dll -noshadow
 
 .PHONY: build test

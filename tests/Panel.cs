@@ -41,7 +41,7 @@ namespace MIDIPatchbay.Tests
         public void Close()
         {
             if (Form == null) return;
-            Form.Close();
+            if (!Form.IsDisposed) Form.Close();
             Pump(100);
             Form.Dispose();
             Form = null;
