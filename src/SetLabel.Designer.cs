@@ -51,7 +51,7 @@ namespace MIDIPatchbay
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SetLabel";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Port label";
             this.ResumeLayout(false);
             this.PerformLayout();

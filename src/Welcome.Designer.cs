@@ -39,7 +39,7 @@ namespace MIDIPatchbay
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Welcome";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "About";
             this.ResumeLayout(false);
         }
