@@ -102,6 +102,20 @@ static uint16_t product_id(const char *name)
     return (uint16_t)((h ^ (h >> 16)) & 0x7FFF);
 }
 
+/* Caps of device number id of kind "in" or "out": MIDIOUTCAPS begins with the fields of MIDIINCAPS */
+static uint32_t device_caps(const char *kind, uintptr_t id, void *caps, size_t size)
+{
+    char path[4096];
+    const char *name;
+    MIDIINCAPS *common = caps;
+    if (!device_path(kind, id, path, sizeof path, &name)) return MMSYSERR_BADDEVICEID;
+    memset(caps, 0, size);
+    common->wMid = MANUFACTURER_ID;
+    common->wPid = product_id(name);
+    strncpy(common->szPname, name, sizeof common->szPname - 1);
+    return MMSYSERR_NOERROR;
+}
+
 static uint32_t milliseconds(void)
 {
     struct timespec now;
@@ -169,15 +183,7 @@ uint32_t midiInGetNumDevs(void)
 
 uint32_t midiInGetDevCaps(uintptr_t id, MIDIINCAPS *caps, uint32_t size)
 {
-    char path[4096];
-    const char *name;
-    (void)size;
-    if (!device_path("in", id, path, sizeof path, &name)) return MMSYSERR_BADDEVICEID;
-    memset(caps, 0, sizeof *caps);
-    caps->wMid = MANUFACTURER_ID;
-    caps->wPid = product_id(name);
-    strncpy(caps->szPname, name, sizeof caps->szPname - 1);
-    return MMSYSERR_NOERROR;
+    return device_caps("in", id, caps, sizeof *caps);
 }
 
 uint32_t midiInOpen(midi_in **handle, uintptr_t id, midi_callback callback, uintptr_t instance, uint32_t flags)
@@ -228,16 +234,7 @@ uint32_t midiOutGetNumDevs(void)
 
 uint32_t midiOutGetDevCaps(uintptr_t id, MIDIOUTCAPS *caps, uint32_t size)
 {
-    char path[4096];
-    const char *name;
-    (void)size;
-    if (!device_path("out", id, path, sizeof path, &name)) return MMSYSERR_BADDEVICEID;
-    memset(caps, 0, sizeof *caps);
-    caps->wMid = MANUFACTURER_ID;
-    caps->wPid = product_id(name);
-    strncpy(caps->szPname, name, sizeof caps->szPname - 1);
-    caps->wChannelMask = 0xFFFF;
-    return MMSYSERR_NOERROR;
+    return device_caps("out", id, caps, sizeof *caps);
 }
 
 uint32_t midiOutOpen(midi_out **handle, uintptr_t id, void *callback, uintptr_t instance, uint32_t flags)
