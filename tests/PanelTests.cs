@@ -93,6 +93,36 @@ namespace MIDIPatchbay.Tests
         }
 
         [Fact]
+        public void APresetsFileOfAnOlderVersionLoadsItsRoutingUnderTheDefaultNames()
+        {
+            using (Panel p = new Panel())
+            {
+                using (BinaryWriter old = new BinaryWriter(File.Create("Presets.dat")))
+                {
+                    old.Write("v1.1");
+                    for (int i = 0; i < 64 * 8 * 8; i++) old.Write(i == 1);
+                    for (int i = 0; i < 64 * 8 * 8 * 24; i++) old.Write(true);
+                }
+                p.Start().Click("MergeButton");
+                Assert.True(p.Lit("pictureBox2out"));
+                Assert.Equal("Patch 64 (88)", p.Get<ComboBox>("presetsList").Items[63]);
+            }
+        }
+
+        [Fact]
+        public void WhereThePresetsOrSettingsCannotBeWrittenTheUserIsTold()
+        {
+            using (Panel p = new Panel())
+            {
+                Directory.CreateDirectory("Presets.dat");
+                Directory.CreateDirectory("Settings.dat");
+                p.Start();
+                Panel.Dialog("", () => p.Menu("toolStripTextBox2"), f => f.Close());
+                Panel.Dialog("", () => p.Close(), f => f.Close());
+            }
+        }
+
+        [Fact]
         public void PatchModeShowsTheCurrentPatchAndLoadsOrSavesThePickedOne()
         {
             using (Panel p = new Panel().Start())
