@@ -30,8 +30,7 @@ namespace MIDIPatchbay.Tests
                 Assert.Equal("Keys", p.Get<Label>("label1in").Text);
                 Assert.Equal("Keys", p.Get<ToolTip>("toolTip").GetToolTip(p.Get<PictureBox>("pictureBox1in")));
 
-                p.Close();
-                p.Start();
+                p.Restart();
                 Assert.Equal("Keys", p.Get<Label>("label1in").Text);
                 Assert.Equal("Synth", p.Get<Label>("label8out").Text);
             }

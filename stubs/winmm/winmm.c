@@ -62,36 +62,29 @@ typedef struct {
 
 static struct timespec start_time;
 
-/* Path of device number id of kind "in" or "out", or 0 where there is none; name gets its file name */
-static int device_path(const char *kind, uintptr_t id, char *path, size_t size, const char **name)
+/* Number of devices of kind "in" or "out"; where id is one of them, path gets its file and name its file name */
+static uintptr_t devices(const char *kind, uintptr_t id, char *path, size_t size, const char **name)
 {
     const char *dir = getenv("MIDI_PORTS_DIR");
     char folder[4096];
     struct dirent **list;
-    int n, found = 0, count = 0;
+    uintptr_t count = 0;
 
     snprintf(folder, sizeof folder, "%s/%s", dir && *dir ? dir : "midi", kind);
-    n = scandir(folder, &list, NULL, alphasort);
+    int n = scandir(folder, &list, NULL, alphasort);
     if (n < 0) return 0;
     for (int i = 0; i < n; i++) {
-        if (list[i]->d_type == DT_REG && !found && (uintptr_t)count++ == id) {
-            snprintf(path, size, "%s/%s", folder, list[i]->d_name);
-            *name = strrchr(path, '/') + 1;
-            found = 1;
+        if (list[i]->d_type == DT_REG) {
+            if (count == id) {
+                snprintf(path, size, "%s/%s", folder, list[i]->d_name);
+                *name = strrchr(path, '/') + 1;
+            }
+            count++;
         }
         free(list[i]);
     }
     free(list);
-    return found;
-}
-
-static int device_count(const char *kind)
-{
-    char path[4096];
-    const char *name;
-    int n = 0;
-    while (device_path(kind, n, path, sizeof path, &name)) n++;
-    return n;
+    return count;
 }
 
 /* The same product id for the same name */
@@ -108,7 +101,7 @@ static uint32_t device_caps(const char *kind, uintptr_t id, void *caps, size_t s
     char path[4096];
     const char *name;
     MIDIINCAPS *common = caps;
-    if (!device_path(kind, id, path, sizeof path, &name)) return MMSYSERR_BADDEVICEID;
+    if (devices(kind, id, path, sizeof path, &name) <= id) return MMSYSERR_BADDEVICEID;
     memset(caps, 0, size);
     common->wMid = MANUFACTURER_ID;
     common->wPid = product_id(name);
@@ -178,7 +171,7 @@ static void stop_input(midi_in *in)
 
 uint32_t midiInGetNumDevs(void)
 {
-    return device_count("in");
+    return devices("in", UINTPTR_MAX, NULL, 0, NULL);
 }
 
 uint32_t midiInGetDevCaps(uintptr_t id, MIDIINCAPS *caps, uint32_t size)
@@ -191,7 +184,7 @@ uint32_t midiInOpen(midi_in **handle, uintptr_t id, midi_callback callback, uint
     const char *name;
     midi_in *in = calloc(1, sizeof *in);
     (void)flags;
-    if (!device_path("in", id, in->path, sizeof in->path, &name)) {
+    if (devices("in", id, in->path, sizeof in->path, &name) <= id) {
         free(in);
         return MMSYSERR_BADDEVICEID;
     }
@@ -229,7 +222,7 @@ uint32_t midiInClose(midi_in *in)
 
 uint32_t midiOutGetNumDevs(void)
 {
-    return device_count("out");
+    return devices("out", UINTPTR_MAX, NULL, 0, NULL);
 }
 
 uint32_t midiOutGetDevCaps(uintptr_t id, MIDIOUTCAPS *caps, uint32_t size)
@@ -242,7 +235,7 @@ uint32_t midiOutOpen(midi_out **handle, uintptr_t id, void *callback, uintptr_t 
     char path[4096];
     const char *name;
     (void)callback; (void)instance; (void)flags;
-    if (!device_path("out", id, path, sizeof path, &name)) return MMSYSERR_BADDEVICEID;
+    if (devices("out", id, path, sizeof path, &name) <= id) return MMSYSERR_BADDEVICEID;
     midi_out *out = malloc(sizeof *out);
     out->fd = open(path, O_WRONLY | O_APPEND);
     *handle = out;
