@@ -119,7 +119,7 @@ namespace MIDIPatchbay
 
             // Load skin
             DirectoryInfo di = new DirectoryInfo("C:\\temp");
-            foreach (FileInfo fi in di.GetFiles("*.jpg"))
+            foreach (FileInfo fi in di.Exists ? di.GetFiles("*.jpg") : new FileInfo[0])
             {
                 switch (Path.GetFileNameWithoutExtension (fi.Name).ToUpper ())
                 {
@@ -610,9 +610,9 @@ namespace MIDIPatchbay
             presetsList.SelectedIndex = 0;
             wb = new WebBrowser();
             wb.ScriptErrorsSuppressed = true;
-            wb.Navigate("http://www.lanvero.example/upd/" + Infos.ProductName().ToLower() + ".html");
+            wb.Navigate("https://www.lanvero.example/upd/" + Infos.ProductName().ToLower() + ".html");
 
-            string pushUrl = "http://www.lanvero.example/SoftwareVersions.xml";
+            string pushUrl = "https://www.lanvero.example/SoftwareVersions.xml";
 
             try
             {
@@ -624,6 +624,7 @@ namespace MIDIPatchbay
                 string serverVersion = reader.ReadElementString("version");
                 reader.ReadToFollowing("url");
                 string installerUrl = reader.ReadElementString("url");
+                reader.Close();
 
                 if (serverVersion != Infos.AssemblyVersion().Major.ToString() + "." + Infos.AssemblyVersion().Minor.ToString() + "." + Infos.AssemblyVersion().Build.ToString())
                 {
@@ -661,7 +662,7 @@ namespace MIDIPatchbay
         {
             for (int i = 0; i < 8; i++)
             {
-                lock (messages1[i])
+                lock (messages1[i]) lock (messages2[i])
                 {
                     for (int j = 0; j < messages1[i].Count; j++)
                     {
@@ -671,7 +672,7 @@ namespace MIDIPatchbay
                 }
             }
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < 8; i++) lock (messages2[i])
             {
                 for (int j = 0; j < 8; j++)
                 {
@@ -1336,6 +1337,7 @@ namespace MIDIPatchbay
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             timer.Stop();
+            midiTimer.Stop();
             lightTimer.Stop();
 
             WriteSettings();
@@ -1433,7 +1435,7 @@ namespace MIDIPatchbay
 
         private void checkUpdateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string pushUrl = "http://www.lanvero.example/SoftwareVersions.xml";
+            string pushUrl = "https://www.lanvero.example/SoftwareVersions.xml";
 
             try
             {
@@ -1445,6 +1447,7 @@ namespace MIDIPatchbay
                 string serverVersion = reader.ReadElementString("version");
                 reader.ReadToFollowing("url");
                 string installerUrl = reader.ReadElementString("url");
+                reader.Close();
 
                 if (serverVersion != Infos.AssemblyVersion().Major.ToString() + "." + Infos.AssemblyVersion().Minor.ToString() + "." + Infos.AssemblyVersion().Build.ToString())
                 {

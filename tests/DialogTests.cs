@@ -74,7 +74,7 @@ namespace MIDIPatchbay.Tests
             Assert.Contains(IPAddress.Loopback, Dns.GetHostAddresses("www.lanvero.example"));
             string version = "2.0";
             HttpListener server = new HttpListener();
-            server.Prefixes.Add("http://www.lanvero.example:80/");
+            server.Prefixes.Add("https://www.lanvero.example:443/");
             server.Start();
             new Thread(() =>
             {

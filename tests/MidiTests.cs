@@ -137,6 +137,7 @@ namespace MIDIPatchbay.Tests
                 File.Delete("Settings.dat");
                 p.Menu("quitToolStripMenuItem");
                 Assert.True(File.Exists("Settings.dat"));
+                Assert.False(p.Get<System.Timers.Timer>("midiTimer").Enabled);
                 p.Send("Keys", "90 3C 64");
                 Assert.Empty(p.Received("A"));
             }

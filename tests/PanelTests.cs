@@ -209,10 +209,13 @@ namespace MIDIPatchbay.Tests
         }
 
         [Fact]
-        public void SetSkinPutsTheJpgFilesOfCTempOnThePanel()
+        public void SetSkinPutsTheJpgFilesOfCTempOnThePanelAndWithoutThatFolderPowersOnAsBefore()
         {
             using (Panel p = new Panel())
             {
+                p.Start().Menu("setSkinToolStripMenuItem");
+                Assert.True((bool)p.Get<PictureBox>("PowerButton").Tag);
+
                 Directory.CreateDirectory("C:\\temp");
                 Color[] colors = { Color.Blue, Color.Yellow, Color.Magenta, Color.Cyan, Color.White };
                 string[] names = { "ButtonOff", "ButtonOn", "PowerOff", "PowerOn", "Background" };
@@ -222,7 +225,7 @@ namespace MIDIPatchbay.Tests
                     using (Graphics g = Graphics.FromImage(skin)) g.Clear(colors[i]);
                     skin.Save(Path.Combine("C:\\temp", names[i] + ".jpg"), ImageFormat.Jpeg);
                 }
-                p.Start().Menu("setSkinToolStripMenuItem");
+                p.Menu("setSkinToolStripMenuItem");
 
                 AssertColor(Color.Blue, p.Get<PictureBox>("pictureBox1in").Image);
                 AssertColor(Color.Yellow, p.Get<PictureBox>("IndiButton").Image);
