@@ -53,8 +53,8 @@ namespace MIDIPatchbay
         private System.Windows.Forms.Label label2out;
         private System.Windows.Forms.Label label1out;
         private System.Windows.Forms.ToolStripMenuItem portsLabelsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripButton toolStripTextBox1;
-        private System.Windows.Forms.ToolStripButton toolStripTextBox2;
+        private System.Windows.Forms.ToolStripButton renamePatchToolStripButton;
+        private System.Windows.Forms.ToolStripButton savePatchToolStripButton;
         private System.Windows.Forms.ComboBox presetsList;
         private System.Windows.Forms.ToolStripTextBox toolStripTextBox3;
         private System.Windows.Forms.ToolTip toolTip;
@@ -86,9 +86,9 @@ namespace MIDIPatchbay
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkUpdateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripTextBox1 = new System.Windows.Forms.ToolStripButton();
+            this.renamePatchToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripTextBox3 = new System.Windows.Forms.ToolStripTextBox();
-            this.toolStripTextBox2 = new System.Windows.Forms.ToolStripButton();
+            this.savePatchToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.label1in = new System.Windows.Forms.Label();
             this.label2in = new System.Windows.Forms.Label();
             this.label3in = new System.Windows.Forms.Label();
@@ -165,9 +165,9 @@ namespace MIDIPatchbay
             this.menuStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Visible;
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.optionsToolStripMenuItem,
-            this.toolStripTextBox1,
+            this.renamePatchToolStripButton,
             this.toolStripTextBox3,
-            this.toolStripTextBox2});
+            this.savePatchToolStripButton});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Padding = new System.Windows.Forms.Padding(8, 0, 0, 0);
@@ -257,19 +257,19 @@ namespace MIDIPatchbay
             this.quitToolStripMenuItem.Text = "Quit";
             this.quitToolStripMenuItem.Click += new System.EventHandler(this.quitToolStripMenuItem_Click);
             // 
-            // toolStripTextBox1
+            // renamePatchToolStripButton
             // 
-            this.toolStripTextBox1.AutoSize = false;
-            this.toolStripTextBox1.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.toolStripTextBox1.Font = new System.Drawing.Font("Segoe UI", 13F, System.Drawing.FontStyle.Bold);
-            this.toolStripTextBox1.ForeColor = System.Drawing.Color.Black;
-            this.toolStripTextBox1.Margin = new System.Windows.Forms.Padding(0);
-            this.toolStripTextBox1.Name = "toolStripTextBox1";
-            this.toolStripTextBox1.Size = new System.Drawing.Size(100, 30);
-            this.toolStripTextBox1.Text = "Patch:";
-            this.toolStripTextBox1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.toolStripTextBox1.ToolTipText = "Click to rename current patch";
-            this.toolStripTextBox1.Click += new System.EventHandler(this.toolStripTextBox1_Click);
+            this.renamePatchToolStripButton.AutoSize = false;
+            this.renamePatchToolStripButton.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.renamePatchToolStripButton.Font = new System.Drawing.Font("Segoe UI", 13F, System.Drawing.FontStyle.Bold);
+            this.renamePatchToolStripButton.ForeColor = System.Drawing.Color.Black;
+            this.renamePatchToolStripButton.Margin = new System.Windows.Forms.Padding(0);
+            this.renamePatchToolStripButton.Name = "renamePatchToolStripButton";
+            this.renamePatchToolStripButton.Size = new System.Drawing.Size(100, 30);
+            this.renamePatchToolStripButton.Text = "Patch:";
+            this.renamePatchToolStripButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.renamePatchToolStripButton.ToolTipText = "Click to rename current patch";
+            this.renamePatchToolStripButton.Click += new System.EventHandler(this.renamePatchToolStripButton_Click);
             // 
             // toolStripTextBox3
             // 
@@ -277,16 +277,16 @@ namespace MIDIPatchbay
             this.toolStripTextBox3.Size = new System.Drawing.Size(400, 34);
             this.toolStripTextBox3.TextBox.MinimumSize = new System.Drawing.Size(400, 0);
             // 
-            // toolStripTextBox2
+            // savePatchToolStripButton
             // 
-            this.toolStripTextBox2.AutoSize = false;
-            this.toolStripTextBox2.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.toolStripTextBox2.Font = new System.Drawing.Font("Segoe UI", 13F, System.Drawing.FontStyle.Bold);
-            this.toolStripTextBox2.Name = "toolStripTextBox2";
-            this.toolStripTextBox2.Size = new System.Drawing.Size(100, 30);
-            this.toolStripTextBox2.Text = "Save";
-            this.toolStripTextBox2.ToolTipText = "Save patch changes to the Presets.dat file";
-            this.toolStripTextBox2.Click += new System.EventHandler(this.toolStripTextBox2_Click);
+            this.savePatchToolStripButton.AutoSize = false;
+            this.savePatchToolStripButton.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.savePatchToolStripButton.Font = new System.Drawing.Font("Segoe UI", 13F, System.Drawing.FontStyle.Bold);
+            this.savePatchToolStripButton.Name = "savePatchToolStripButton";
+            this.savePatchToolStripButton.Size = new System.Drawing.Size(100, 30);
+            this.savePatchToolStripButton.Text = "Save";
+            this.savePatchToolStripButton.ToolTipText = "Save patch changes to the Presets.dat file";
+            this.savePatchToolStripButton.Click += new System.EventHandler(this.savePatchToolStripButton_Click);
             // 
             // label1in
             // 

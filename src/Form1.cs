@@ -1537,7 +1537,7 @@ namespace MIDIPatchbay
             }
         }
 
-        private void toolStripTextBox1_Click(object sender, EventArgs e)
+        private void renamePatchToolStripButton_Click(object sender, EventArgs e)
         {
             int index = presetsList.SelectedIndex;
             string entr = Microsoft.VisualBasic.Interaction.InputBox("Patch name:", "Rename current patch", presets[index], -1, -1);
@@ -1555,7 +1555,7 @@ namespace MIDIPatchbay
 
         }
 
-        private void toolStripTextBox2_Click(object sender, EventArgs e)
+        private void savePatchToolStripButton_Click(object sender, EventArgs e)
         {
             PatchSave();
         }

@@ -101,7 +101,7 @@ namespace MIDIPatchbay.Tests
             using (Panel p = Mapped())
             {
                 p.Click("MergeButton").Click("pictureBox3out");
-                p.Menu("toolStripTextBox2");
+                p.Menu("savePatchToolStripButton");
                 p.Restart();
                 p.Send("Keys", "90 3C 64");
                 Assert.Equal(new[] { "90 3C 64" }, p.Received("C"));

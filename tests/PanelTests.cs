@@ -36,7 +36,7 @@ namespace MIDIPatchbay.Tests
                 presets.SelectedIndex = 2;
                 p.Click("MergeButton").Click("pictureBox2out");
                 p.Click("UtilityButton").Click("pictureBox1in").Click("pictureBox2out").Click("pictureBox3in").Click("UtilityButton").Click("UtilityButton");
-                p.Menu("toolStripTextBox2");
+                p.Menu("savePatchToolStripButton");
 
                 presets.SelectedIndex = 0;
                 p.Click("MergeButton");
@@ -52,7 +52,7 @@ namespace MIDIPatchbay.Tests
 
         static void Rename(Panel p, string name)
         {
-            Panel.Dialog("Rename current patch", () => p.Menu("toolStripTextBox1"), f =>
+            Panel.Dialog("Rename current patch", () => p.Menu("renamePatchToolStripButton"), f =>
             {
                 Panel.Find<TextBox>(f)[0].Text = name;
                 Panel.Accept(f);
@@ -82,7 +82,7 @@ namespace MIDIPatchbay.Tests
             {
                 Rename(p, "Piano");
                 p.Click("MergeButton").Click("pictureBox2out");
-                p.Menu("toolStripTextBox2");
+                p.Menu("savePatchToolStripButton");
                 Assert.True(File.Exists("Presets.dat"));
 
                 p.Restart();
@@ -117,7 +117,7 @@ namespace MIDIPatchbay.Tests
                 Directory.CreateDirectory("Presets.dat");
                 Directory.CreateDirectory("Settings.dat");
                 p.Start();
-                Panel.Dialog("", () => p.Menu("toolStripTextBox2"), f => f.Close());
+                Panel.Dialog("", () => p.Menu("savePatchToolStripButton"), f => f.Close());
                 Panel.Dialog("", () => p.Close(), f => f.Close());
             }
         }
