@@ -65,11 +65,11 @@ namespace MIDIPatchbay
         MidiOut[] MidiOuts;
         int corrY = 48; // Take into account the height of MenuStrip
 
-        public delegate void TDeleg1(int ii, bool b);
-        TDeleg1 deleg1;
+        public delegate void TLightDeleg(int i, bool state);
+        TLightDeleg lightDeleg;
 
-        public delegate void TDeleg2(object s, EventArgs e);
-        TDeleg2 deleg2;
+        public delegate void TClickDeleg(object s, EventArgs e);
+        TClickDeleg clickDeleg;
 
         Labels labels;
 
@@ -159,8 +159,8 @@ namespace MIDIPatchbay
 
             this.Text = Infos.CompanyPlusTitle();
 
-            deleg1 = new TDeleg1(Light);
-            deleg2 = new TDeleg2(pictureBox_Click);
+            lightDeleg = new TLightDeleg(Light);
+            clickDeleg = new TClickDeleg(pictureBox_Click);
 
             LEDActivity = new int[16];
 
@@ -712,7 +712,7 @@ namespace MIDIPatchbay
             {
                 if (LEDActivity[i] == LightTime)
                 {
-                    IndiButton.Invoke(deleg1, new object[] { i, true });
+                    IndiButton.Invoke(lightDeleg, new object[] { i, true });
 
                     LEDActivity[i]--;
                 }
@@ -722,7 +722,7 @@ namespace MIDIPatchbay
                 }
                 else if (LEDActivity[i] == 0)
                 {
-                    IndiButton.Invoke(deleg1, new object[] { i, false });
+                    IndiButton.Invoke(lightDeleg, new object[] { i, false });
                     LEDActivity[i] = -1;
                 }
             }
@@ -742,7 +742,7 @@ namespace MIDIPatchbay
                 Counter -= TimerInterval;
                 if (Counter <= 0)
                 {
-                    IndiButton.Invoke(deleg2, new object[] { IndiButton, null });
+                    IndiButton.Invoke(clickDeleg, new object[] { IndiButton, null });
                 }
             }
         }
@@ -949,7 +949,7 @@ namespace MIDIPatchbay
                     {
                         FilterMatrix[InNum - 1, OutNum - 1, i + 16] = (bool)PictureBoxList[i].Tag;
                     }
-                    IndiButton.Invoke(deleg2, new object[] { IndiButton, null });
+                    IndiButton.Invoke(clickDeleg, new object[] { IndiButton, null });
                 }
                 else
                 {
