@@ -35,8 +35,8 @@ namespace MIDIPatchbay
         private int LightTimerInterval = 5;
         private int ConfShowTime = 4000;
         private Mode mode;
-        private List<MidiInMessageEventArgs>[] messages1;
-        private List<MidiInMessageEventArgs>[] messages2;
+        private List<MidiInMessageEventArgs>[] incomingMessages;
+        private List<MidiInMessageEventArgs>[] outgoingMessages;
         private Settings[] settings;
         private FileInfo MemoryFile;
         private BinaryReader MemoryReader;
@@ -460,11 +460,11 @@ namespace MIDIPatchbay
             lightTimer.Stop();
 
             // Init MIDI queues
-            messages1 = new List<MidiInMessageEventArgs>[8];
-            for (int i = 0; i < 8; i++) messages1[i] = new List<MidiInMessageEventArgs>();
+            incomingMessages = new List<MidiInMessageEventArgs>[8];
+            for (int i = 0; i < 8; i++) incomingMessages[i] = new List<MidiInMessageEventArgs>();
 
-            messages2 = new List<MidiInMessageEventArgs>[8];
-            for (int i = 0; i < 8; i++) messages2[i] = new List<MidiInMessageEventArgs>();
+            outgoingMessages = new List<MidiInMessageEventArgs>[8];
+            for (int i = 0; i < 8; i++) outgoingMessages[i] = new List<MidiInMessageEventArgs>();
 
             settings = new Settings[16];
             MemoryFile = new FileInfo("Presets.dat");
@@ -662,17 +662,17 @@ namespace MIDIPatchbay
         {
             for (int i = 0; i < 8; i++)
             {
-                lock (messages1[i]) lock (messages2[i])
+                lock (incomingMessages[i]) lock (outgoingMessages[i])
                 {
-                    for (int j = 0; j < messages1[i].Count; j++)
+                    for (int j = 0; j < incomingMessages[i].Count; j++)
                     {
-                        messages2[i].Add(new MidiInMessageEventArgs(messages1[i][j].RawMessage, messages1[i][j].Timestamp));
+                        outgoingMessages[i].Add(new MidiInMessageEventArgs(incomingMessages[i][j].RawMessage, incomingMessages[i][j].Timestamp));
                     }
-                    messages1[i].Clear();
+                    incomingMessages[i].Clear();
                 }
             }
 
-            for (int i = 0; i < 8; i++) lock (messages2[i])
+            for (int i = 0; i < 8; i++) lock (outgoingMessages[i])
             {
                 for (int j = 0; j < 8; j++)
                 {
@@ -682,26 +682,26 @@ namespace MIDIPatchbay
                     {
                         if (PatchMatrix[i, j])
                         {
-                            for (int k = 0; k < messages2[i].Count; k++)
+                            for (int k = 0; k < outgoingMessages[i].Count; k++)
                             {
                                 // Port-channel filtering
-                                if ((FilterMatrix[i, j, messages2[i][k].MidiEvent.Channel - 1]) && (FilterMatrix[i, j, ((int)messages2[i][k].MidiEvent.CommandCode) / 16 - 8 + 16]) || (messages2[i][k].MidiEvent.CommandCode == MidiCommandCode.ControlChange) && (((messages2[i][k].RawMessage >> 8) & 0xFF) == 64) // Sustain can't be filtered
+                                if ((FilterMatrix[i, j, outgoingMessages[i][k].MidiEvent.Channel - 1]) && (FilterMatrix[i, j, ((int)outgoingMessages[i][k].MidiEvent.CommandCode) / 16 - 8 + 16]) || (outgoingMessages[i][k].MidiEvent.CommandCode == MidiCommandCode.ControlChange) && (((outgoingMessages[i][k].RawMessage >> 8) & 0xFF) == 64) // Sustain can't be filtered
                                     )
                                 {
-                                    mo.Send(messages2[i][k].RawMessage);
+                                    mo.Send(outgoingMessages[i][k].RawMessage);
                                     lightmeup = true;
                                 }
                             }
 
                             // LED blink after message through, only in ingoing monitoring mode
-                            if ((messages2[i].Count > 0) && (mode == Mode.Indi) && lightmeup)
+                            if ((outgoingMessages[i].Count > 0) && (mode == Mode.Indi) && lightmeup)
                             {
                                 LEDActivity[j + 8] = LightTime;
                             }
                         }
                     }
                 }
-                messages2[i].Clear();
+                outgoingMessages[i].Clear();
             }
         }
 
@@ -1294,9 +1294,9 @@ namespace MIDIPatchbay
                 if ((mi != null) && (sendingMidiIn == mi)) sendIn = i;
             }
 
-            lock (messages1[sendIn])
+            lock (incomingMessages[sendIn])
             {
-                messages1[sendIn].Add(e);
+                incomingMessages[sendIn].Add(e);
             }
             if (mode == Mode.Indi) LEDActivity[sendIn] = LightTime;
         }
