@@ -472,13 +472,11 @@ namespace MIDIPatchbay
             {
                 MemoryReader = new BinaryReader(MemoryFile.Open(FileMode.Open, FileAccess.Read));
 
-                string appV = "v" + Infos.AssemblyVersion().Major.ToString() + "." + Infos.AssemblyVersion().Minor.ToString();
                 string fileV = "v1.0";
                 int fileM = 0;
                 int fileN = 1;
 
-                string s = fileV;
-                s = MemoryReader.ReadString();
+                string s = MemoryReader.ReadString();
 
                 if (s != "")
                 {
@@ -538,13 +536,11 @@ namespace MIDIPatchbay
             {
                 SettingsReader = new BinaryReader(SettingsFile.Open(FileMode.Open, FileAccess.Read));
 
-                string appV = "v" + Infos.AssemblyVersion().Major.ToString() + "." + Infos.AssemblyVersion().Minor.ToString();
                 string fileV = "v1.0";
                 int fileM = 0;
                 int fileN = 1;
 
-                string s = fileV;
-                s = SettingsReader.ReadString();
+                string s = SettingsReader.ReadString();
 
                 if (s != "")
                 {
