@@ -626,8 +626,8 @@ namespace MIDIPatchbay
                 {
                     if (serverVersion != Infos.AssemblyVersion().Major.ToString() + "." + Infos.AssemblyVersion().Minor.ToString())
                     {
-                        Update f3 = new Update(serverVersion, installerUrl, Infos.CompanyPlusTitle());
-                        f3.ShowDialog();
+                        Update updateForm = new Update(serverVersion, installerUrl, Infos.CompanyPlusTitle());
+                        updateForm.ShowDialog();
                     }
                 }
             }
@@ -1449,8 +1449,8 @@ namespace MIDIPatchbay
                 {
                     if (serverVersion != Infos.AssemblyVersion().Major.ToString() + "." + Infos.AssemblyVersion().Minor.ToString())
                     {
-                        Update f3 = new Update(serverVersion, installerUrl, Infos.CompanyPlusTitle());
-                        f3.ShowDialog();
+                        Update updateForm = new Update(serverVersion, installerUrl, Infos.CompanyPlusTitle());
+                        updateForm.ShowDialog();
                     }
                     else
                     {
