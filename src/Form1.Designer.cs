@@ -508,7 +508,7 @@ namespace MIDIPatchbay
             this.presetsList.Size = new System.Drawing.Size(395, 32);
             this.presetsList.TabIndex = 44;
             this.toolTip.SetToolTip(this.presetsList, "Select item to load the Patch");
-            this.presetsList.SelectedIndexChanged += new System.EventHandler(this.presetsList_Click);
+            this.presetsList.SelectedIndexChanged += new System.EventHandler(this.presetsList_SelectedIndexChanged);
             // 
             // pictureBox8out
             // 

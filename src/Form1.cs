@@ -1488,7 +1488,7 @@ namespace MIDIPatchbay
             }
         }
 
-        private void presetsList_Click(object sender, EventArgs e)
+        private void presetsList_SelectedIndexChanged(object sender, EventArgs e)
         {
             CurrentPatch = Math.Max((presetsList.SelectedIndex + 1), 1);
 
